@@ -17,7 +17,7 @@ namespace SqlClientStats
           SqlDataReader rdr = cmd.ExecuteReader();
           // Statistics are read right after ExecuteReader, before any rows are fetched, so they
           // reflect only what has been collected up to this point.
-          Hashtable hash = (Hashtable) cn.RetrieveStatistics();
+          Hashtable hash = new Hashtable(cn.RetrieveStatistics());
           System.Collections.IDictionaryEnumerator myEnumerator;
           myEnumerator = hash.GetEnumerator();
           while (myEnumerator.MoveNext())
