@@ -9,12 +9,12 @@ namespace SqlClientStats
        [STAThread]
        static void Main(string[] args)
        {
-          SqlConnection cn = new SqlConnection("server=.;integrated security=sspi;database=pubs");
+          using SqlConnection cn = new SqlConnection("server=.;integrated security=sspi;database=pubs");
           cn.Open();
           // Enabled after Open, so connection setup is not counted.
           cn.StatisticsEnabled = true;
           SqlCommand cmd = new SqlCommand("select * from authors", cn);
-          SqlDataReader rdr = cmd.ExecuteReader();
+          using SqlDataReader rdr = cmd.ExecuteReader();
           // Statistics are read right after ExecuteReader, before any rows are fetched, so they
           // reflect only what has been collected up to this point.
           Hashtable hash = new Hashtable(cn.RetrieveStatistics());
